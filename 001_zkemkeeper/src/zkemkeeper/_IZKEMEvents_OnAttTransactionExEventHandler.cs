@@ -1,0 +1,11 @@
+namespace zkemkeeper
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// The TypeIdentifier GUID and name must match the COM type library so this embedded delegate
+    /// is treated as the same type.
+    /// </summary>
+    [TypeIdentifier("fe9ded34-e159-408e-8490-b720a5e632c7", "zkemkeeper._IZKEMEvents_OnAttTransactionExEventHandler")]
+    public delegate void _IZKEMEvents_OnAttTransactionExEventHandler([In][MarshalAs(UnmanagedType.BStr)] string EnrollNumber, [In] int IsInValid, [In] int AttState, [In] int VerifyMethod, [In] int Year, [In] int Month, [In] int Day, [In] int Hour, [In] int Minute, [In] int Second, [In] int WorkCode);
+}

@@ -1,0 +1,6 @@
+namespace SelvaNo
+{
+    partial class ProjectInstaller
+    {
+    }
+}
