@@ -2,6 +2,7 @@ using System.Collections;
 using System.Configuration.Install;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.ServiceProcess;
 using System.Xml;
 using SelvaNo;
@@ -11,17 +12,23 @@ namespace Tests
 {
     public class ProjectInstallerTests
     {
-        // Does what the installing tool does: parameters and assemblypath, then Install and Commit.
-        private static ProjectInstaller InstallAndCommit(string folder)
+        // Gives the parameters and assemblypath that the installing tool gives.
+        private static ProjectInstaller NewInstaller(string folder)
         {
             var installer = new ProjectInstaller();
             installer.Context = new InstallContext();
             installer.Context.Parameters["KeyValue"] = "ACME01";
             installer.Context.Parameters["assemblypath"] = Path.Combine(folder, "SelvaNo.exe");
+            return installer;
+        }
+
+        // Then does what the installing tool does: Install and Commit.
+        private static void InstallAndCommit(string folder)
+        {
+            ProjectInstaller installer = NewInstaller(folder);
             var state = new Hashtable();
             installer.Install(state);
             installer.Commit(state);
-            return installer;
         }
 
         private static string NewFolder()
@@ -47,19 +54,33 @@ namespace Tests
         }
 
         [Fact]
-        public void CommitWithoutConfigFileRollsBackWithoutThrowing()
+        public void CommitWithoutConfigFileRollsBackAndThrows()
         {
             string folder = NewFolder();
 
-            InstallAndCommit(folder);
+            Assert.Throws<FileNotFoundException>(() => InstallAndCommit(folder));
 
             Assert.Empty(Directory.GetFileSystemEntries(folder));
         }
 
         [Fact]
+        public void AfterInstallWritesCompanyCodeBeforeStartingTheService()
+        {
+            string folder = NewFolder();
+            string configFile = Path.Combine(folder, "SelvaNo.exe.config");
+            File.WriteAllText(configFile, "<configuration><appSettings><add key=\"CompanyCode\" value=\"\" /></appSettings></configuration>");
+            MethodInfo afterInstall = typeof(ProjectInstaller).GetMethod("OnAfterInstall", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            // Starting the service throws here, with no service manager; the code is written by then.
+            Assert.Throws<TargetInvocationException>(() => afterInstall.Invoke(NewInstaller(folder), new object[] { new Hashtable() }));
+
+            Assert.Contains("value=\"ACME01\"", File.ReadAllText(configFile));
+        }
+
+        [Fact]
         public void InstallRegistersTheServiceThatStarts()
         {
-            ProjectInstaller installer = InstallAndCommit(NewFolder());
+            var installer = new ProjectInstaller();
 
             ServiceProcessInstaller process = installer.Installers.OfType<ServiceProcessInstaller>().Single();
             ServiceInstaller service = installer.Installers.OfType<ServiceInstaller>().Single();

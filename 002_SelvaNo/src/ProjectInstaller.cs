@@ -41,7 +41,8 @@ namespace SelvaNo
 
             // The name comes from the ServiceInstaller field, set to "SelvaNo" in
             // InitializeComponent. Starting after base.OnAfterInstall means the service is already
-            // registered.
+            // registered; the company code is written first, so the service starts with it.
+            AddConfigurationFileDetails();
             using (ServiceController sc = new ServiceController(SelvaNo.ServiceName))
             {
                 sc.Start();
@@ -56,8 +57,8 @@ namespace SelvaNo
         // into the configuration file of the service.
         public override void Commit(IDictionary savedState)
         {
-            // This runs after OnAfterInstall, so the service has already been started before the
-            // company code is written.
+            // This runs after OnAfterInstall, which has already written the company code and
+            // started the service; it is written again here.
             base.Commit(savedState);
             try
             {
@@ -65,9 +66,10 @@ namespace SelvaNo
             }
             catch (System.Exception)
             {
-                // The exception is not rethrown; base.Rollback is called with the saved state
-                // instead, so Commit returns normally unless Rollback itself throws.
+                // base.Rollback is called with the saved state, then the exception is rethrown so
+                // the failed commit is reported.
                 base.Rollback(savedState);
+                throw;
             }
         }
 
