@@ -13,7 +13,7 @@ namespace SelvaNo
     public partial class ProjectInstaller : System.Configuration.Install.Installer
     {
         private static string COMPANYCODE;
-        #region Construnctors
+        #region Constructors
         LogWriter obj = new LogWriter();
 
         public ProjectInstaller()
@@ -93,7 +93,6 @@ namespace SelvaNo
         {
             var sb = new StringBuilder();
 
-            var parameters = Context.Parameters;
             if (Context.Parameters.Count > 0)
             {
                 foreach (string key in Context.Parameters.Keys)
